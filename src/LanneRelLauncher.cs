@@ -38,7 +38,7 @@ public class LanneRelLauncher : Form
         pb.Location = new Point(50, 150);
         pb.Size = new Size(400, 20);
         // With the default Maximum of 100, this shows the bar full.
-        pb.Value = 100;
+        pb.Value = pb.Maximum;
         this.Controls.Add(pb);
 
         Label statusLabel = new Label();
